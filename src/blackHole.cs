@@ -1,0 +1,70 @@
+using UnityEngine;
+
+public class blackHole : MonoBehaviour 
+{
+	public int points;
+	public bool hasLost;
+	public AudioClip clip1;
+
+	// Use this for initialization
+	void Start () 
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Three stars move the player on to level two.
+		if (points >= 3) //change level when enough stars collected
+		{
+			Application.LoadLevel("gamel2");
+		}
+
+		Debug.Log (transform.position.y); //lose the game if player falls off track
+		// A y below -50 counts as having fallen off the track.
+		if (transform.position.y < -50)
+		{
+			Debug.Log ("there");
+			hasLost = true;
+		}
+
+	}
+
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.CompareTag("point")) //if triggers on star, count increases and star destroyed
+		{
+			Destroy(other.gameObject);
+			points+=1;
+			audio.PlayOneShot(clip1);
+
+		}
+		// Enemy-tagged stars end the run. A star with both checks would still be counted first.
+		if (other.CompareTag("enemy")) //trigger on bonus star causes game loss
+		{
+			hasLost=true;
+		}
+	}
+
+	void OnGUI()
+	{
+		if (hasLost==true)
+		{
+			// The game stays frozen every frame while the loss flag is set.
+			Time.timeScale=0; //freezes the game
+			int buttonW = 150;
+			int buttonH = 50;
+			float halfScreenW = Screen.width/2; //work out half the screen width
+			float halfButtonW = buttonW/2; //work out half the button width
+			if (GUI.Button ( new Rect (halfScreenW-halfButtonW, Screen.height*0.8f, buttonW, buttonH), "Try again?"))
+			{
+				// Retry always restarts from level one, not from this level.
+				Application.LoadLevel("game"); //retry button - reloads first level
+			}
+			Time.timeScale=1; //lets game restart again after pressed
+		}
+	}
+
+
+}
