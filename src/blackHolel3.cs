@@ -60,9 +60,9 @@ public class blackHolel3 : MonoBehaviour
 			if (GUI.Button ( new Rect (halfScreenW-halfButtonW, Screen.height*0.8f, buttonW, buttonH), "Try again?"))
 			{
 				// Retry always restarts from level one, not from level three.
+				Time.timeScale=1; //lets game restart again after pressed
 				Application.LoadLevel("game"); //retry button - reloads first level
 			}
-			Time.timeScale=1; //lets game restart again after pressed
 		}
 	}
 }

@@ -69,6 +69,15 @@ public class GameTests
 	}
 
 	[Fact]
+	public void aLostLevelStaysFrozenUntilTryAgain()
+	{
+		string output = run(play + "touch enemy\nkey left 10\nshow\nclick 400 100\nkey left 10");
+		Assert.StartsWith("Board position (0, 0, 0) rotation (0, 0, 0, 1)", shown(output, "Board")[0]);
+		Assert.Contains("button Try again?", output);
+		turned("Board", 0, 0, 15);
+	}
+
+	[Fact]
 	public void endStartAgainLoadsGame()
 	{
 		string output = run(play + string.Concat(Enumerable.Repeat("touch point\n", 12)) + "click 400 25");
