@@ -6,7 +6,7 @@ using UnityEngine;
 
 public static class Host
 {
-	public static bool useMouse;
+	static bool useMouse;
 
 	public static void Main(string[] args)
 	{
