@@ -71,10 +71,13 @@ public class GameTests
 	[Fact]
 	public void aLostLevelStaysFrozenUntilTryAgain()
 	{
-		string output = run(play + "touch enemy\nkey left 10\nshow\nclick 400 100\nkey left 10");
-		Assert.StartsWith("Board position (0, 0, 0) rotation (0, 0, 0, 1)", shown(output, "Board")[0]);
-		Assert.Contains("button Try again?", output);
-		turned("Board", 0, 0, 15);
+		foreach (int stars in new[] { 0, 3, 7 }) //lost on levels one, two and three
+		{
+			string output = run(play + string.Concat(Enumerable.Repeat("touch point\n", stars)) + "touch enemy\nkey left 10\nshow\nclick 400 100\nkey left 10");
+			Assert.StartsWith("Board position (0, 0, 0) rotation (0, 0, 0, 1)", shown(output, "Board")[0]);
+			Assert.Contains("button Try again?", output);
+			turned("Board", 0, 0, 15);
+		}
 	}
 
 	[Fact]
