@@ -23,16 +23,16 @@ public class mouseFollow : MonoBehaviour
 		// 1 at the right.
 		float centreX = Screen.width / 2;
 		float mouseAmountX = (Input.mousePosition.x - centreX) / centreX;
-		Vector3 axis = transform.position;
-		axis.x = mouseAmountX;
-		transform.position = axis;
+		Vector3 position = transform.position;
+		position.x = mouseAmountX;
+		transform.position = position;
 		// With the centre at a third of the height, mouseAmountY runs from -1 at the bottom to 2
 		// at the top. For a height of 600, centreY is 200.
 		float centreY = Screen.height/3;
 		float mouseAmountY = (Input.mousePosition.y - centreY) / centreY;
-		axis = transform.position;
-		axis.z = mouseAmountY;
-		transform.position = axis;
+		position = transform.position;
+		position.z = mouseAmountY;
+		transform.position = position;
 		
 		float tiltAroundZ = Input.GetAxis("Mouse X") * tiltAngle;
 		float tiltAroundX = Input.GetAxis("Mouse Y") * tiltAngle * -1;
